@@ -24,13 +24,14 @@ namespace BrasaRex.Client
         }
 
         /// <summary>
-        /// Replaces the rows of the DataSet with those of the XML (plain data, DiffGram or schema).
+        /// Replaces the rows of the DataSet with those of the XML (plain data or DiffGram, with or
+        /// without an inline schema). A DataSet that has its tables keeps its own schema.
         /// </summary>
         public static void LoadDataSet(DataSet dataSet, string xml)
         {
             dataSet.Clear();
             using (StringReader reader = new StringReader(xml))
-                dataSet.ReadXml(reader);
+                dataSet.ReadXml(reader, dataSet.Tables.Count > 0 ? XmlReadMode.IgnoreSchema : XmlReadMode.Auto);
         }
 
         public static string GetDataSetXML(DataSet dataSet, bool includeSchema, bool clearExtendedProperties)
