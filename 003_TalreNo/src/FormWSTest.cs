@@ -366,7 +366,7 @@ namespace TalreNo {
 			string serverName;
 			serverName = FindServer("Type = 'A' And SubType Like '%V%'", "DataServerName");
 			if (!string.IsNullOrEmpty(serverName)) {
-				comboBoxDataServer.SelectedText = serverName;
+				comboBoxDataServer.Text = serverName;
 			}
 		}
 
@@ -537,7 +537,7 @@ namespace TalreNo {
 			string processName;
 			processName = FindServer("Type = 'A' And SubType Like '%P%'", "ServerName");
 			if (!string.IsNullOrEmpty(processName)) {
-				comboBoxProcess.SelectedText = processName;
+				comboBoxProcess.Text = processName;
 			}
 		}
 
@@ -602,7 +602,7 @@ namespace TalreNo {
 				DataGridViewRow gridRow = gridProcessHistory.Rows[e.RowIndex];
 				DataRowView row = (DataRowView)gridRow.DataBoundItem;
 
-				object[] keys = GetRowPrimaryKey(gridRow);
+				object[] keys = Array.ConvertAll(row.Row.Table.PrimaryKey, column => row.Row[column]);
 
 				StringBuilder sb = new StringBuilder();
 				for (int i = 0; i < keys.Length; i++) {

@@ -80,6 +80,8 @@ namespace TalreNo
             }
             finally {
                 bindingSourceMaster.ResumeBinding();
+                // Under Mono the editors keep the old values when the data source changes.
+                bindingSourceMaster.ResetBindings(false);
             }
 
         }
@@ -251,6 +253,9 @@ namespace TalreNo
                 }
 
                 panelRecord.AutoSize = true;
+                // Under Mono a combo's list binds after its SelectedValue binding has read the row:
+                // read the values again now that every editor is bound.
+                bindingSourceMaster.ResetBindings(false);
 
 
                 //load childs
