@@ -180,7 +180,9 @@ namespace TalreNo
 
                         MaskedTextBox mtb = new MaskedTextBox();
                         mtb.Mask = "00/00/0000 99:99:99";
-                        mtb.DataBindings.Add("Text", bindingSourceMaster, dc.ColumnName);
+                        // "G" writes the date and time in full, as the mask expects (Mono's default
+                        // text drops the seconds, and the time at midnight, and then fails to parse).
+                        mtb.DataBindings.Add("Text", bindingSourceMaster, dc.ColumnName, true, DataSourceUpdateMode.OnValidation, null, "G");
 
                         ctrl = mtb;
 

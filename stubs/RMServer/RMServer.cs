@@ -38,7 +38,6 @@ namespace RMServer
                 dataServers.Add(Path.GetFileNameWithoutExtension(file), dataSet);
             }
             listener.Prefixes.Add(address.EndsWith("/") ? address : address + "/");
-            listener.AuthenticationSchemes = AuthenticationSchemes.Basic;
         }
 
         public static void Main(string[] args)
@@ -80,14 +79,24 @@ namespace RMServer
             try {
                 XmlDocument request = new XmlDocument();
                 request.Load(context.Request.InputStream);
+
+                // Basic authentication, asked for with a 401 once the whole request has been read
+                // (Mono's own challenge leaves requests with a body unanswered after a while).
+                string authorization = context.Request.Headers["Authorization"] ?? "";
+                if (!authorization.StartsWith("Basic ")) {
+                    context.Response.StatusCode = 401;
+                    context.Response.AddHeader("WWW-Authenticate", "Basic realm=\"RMServer\"");
+                    context.Response.Close();
+                    return;
+                }
+                string[] credentials = Encoding.UTF8.GetString(Convert.FromBase64String(authorization.Substring(6))).Split(new[] { ':' }, 2);
                 XmlElement body = (XmlElement)request.GetElementsByTagName("Body", SoapNamespace)[0];
                 XmlElement call = (XmlElement)body.SelectSingleNode("*");
                 operation = call.LocalName;
                 ns = call.NamespaceURI;
                 Func<string, string> arg = name => call[name, ns] != null ? call[name, ns].InnerText : null;
 
-                HttpListenerBasicIdentity identity = (HttpListenerBasicIdentity)context.User.Identity;
-                string user = CheckUser(identity.Name, identity.Password);
+                string user = CheckUser(credentials[0], credentials[1]);
                 lock (dataServers)
                     result = Call(operation, arg, user);
             }
