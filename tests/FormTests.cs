@@ -34,6 +34,7 @@ namespace BackEnd.Tests
             DataGridView filter = Ui.Get<DataGridView>(form, "gridFilter");
             filter.Rows.Clear();
             filter.Rows.Add(column, op, value);
+            filter.RefreshEdit(); // the open cell editor shows the value, as if chosen there
             Ui.Get<ToolStripButton>(form, "buttonReadView").PerformClick();
             return Ui.Get<DataGridView>(form, "gridView");
         }
@@ -96,7 +97,10 @@ namespace BackEnd.Tests
             Ui.Run(() => {
                 using (TestServer server = new TestServer())
                 using (FormWSTest form = Open(server)) {
+                    DataGridView filter = Ui.Get<DataGridView>(form, "gridFilter");
+                    Assert.True(filter.Rows[0].Cells[0].ReadOnly);
                     LoadDataServer(form, "CadClienteData");
+                    Assert.False(filter.Rows[0].Cells[0].ReadOnly || filter.Rows[0].Cells[1].ReadOnly || filter.Rows[0].Cells[2].ReadOnly);
                     Assert.Equal(new object[] { "CODCLIENTE", "NOME", "DATACADASTRO", "TIPO", "ATIVO" }, Ui.Get<DataGridViewComboBoxColumn>(form, "columnFilterColumnName").Items.Cast());
                     string xsd = Ui.Get<TextBox>(form, "textBoxViewXSD").Text;
                     Assert.Contains("name=\"NOME\"", xsd);

@@ -81,7 +81,17 @@ namespace BackEnd.Tests
             Thread thread = new Thread(() => {
                 // The program is meant for a pt-BR locale (its date mask is dd/MM/yyyy HH:mm:ss).
                 Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
-                try { action(); } catch (Exception e) { error = e; }
+                shown = new List<string>();
+                using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 }) {
+                    closer.Tick += (sender, e) => CloseMessageBoxes();
+                    closer.Start();
+                    try {
+                        action();
+                        if (shown.Count > 0)
+                            throw new Exception("Unexpected message: " + string.Join(" | ", shown));
+                    }
+                    catch (Exception e) { error = e; }
+                }
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
@@ -90,23 +100,27 @@ namespace BackEnd.Tests
                 throw new Exception(error.Message, error);
         }
 
-        /// <summary>The texts of the message boxes the action shows; each is closed as it opens.</summary>
+        [ThreadStatic]
+        private static List<string> shown;
+
+        private static void CloseMessageBoxes()
+        {
+            foreach (Form form in new List<Form>(EnumerateForms())) {
+                FieldInfo text = form.GetType().GetField("msgbox_text", Private);
+                if (text != null) {
+                    shown.Add((string)text.GetValue(form));
+                    form.Close();
+                }
+            }
+        }
+
+        /// <summary>The texts of the message boxes the action shows (each is closed as it opens).</summary>
         public static List<string> Messages(Action action)
         {
-            List<string> texts = new List<string>();
-            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 }) {
-                timer.Tick += (sender, e) => {
-                    foreach (Form form in new List<Form>(EnumerateForms())) {
-                        FieldInfo text = form.GetType().GetField("msgbox_text", Private);
-                        if (text != null) {
-                            texts.Add((string)text.GetValue(form));
-                            form.Close();
-                        }
-                    }
-                };
-                timer.Start();
-                action();
-            }
+            shown.Clear();
+            action();
+            List<string> texts = new List<string>(shown);
+            shown.Clear();
             return texts;
         }
 

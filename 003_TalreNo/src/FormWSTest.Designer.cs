@@ -406,7 +406,6 @@ namespace TalreNo
 			this.columnFilterColumnName.HeaderText = "Campo";
 			this.columnFilterColumnName.MinimumWidth = 150;
 			this.columnFilterColumnName.Name = "columnFilterColumnName";
-			this.columnFilterColumnName.ReadOnly = true;
 			this.columnFilterColumnName.Width = 150;
 			// 
 			// columnFilterOp
@@ -424,14 +423,12 @@ namespace TalreNo
             "<",
             "<="});
 			this.columnFilterOp.Name = "columnFilterOp";
-			this.columnFilterOp.ReadOnly = true;
 			// 
 			// columnFilterValue
 			// 
 			this.columnFilterValue.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
 			this.columnFilterValue.HeaderText = "Valor";
 			this.columnFilterValue.Name = "columnFilterValue";
-			this.columnFilterValue.ReadOnly = true;
 			// 
 			// tableLayoutPanel1
 			// 
