@@ -13,7 +13,7 @@ namespace BackEnd.Tests
     /// <summary>TalreNo's own window, driven as a user would, against the stand-in server.</summary>
     public class FormTests
     {
-        private static FormWSTest Open(TestServer server)
+        internal static FormWSTest Open(TestServer server)
         {
             DataClient.BrasaRexClient = new BrasaRexClientIIS();
             FormWSTest form = new FormWSTest();
@@ -44,6 +44,20 @@ namespace BackEnd.Tests
             Ui.Call(form, "gridView_CellDoubleClick", Ui.Get<DataGridView>(form, "gridView"), new DataGridViewCellEventArgs(0, row));
             Application.DoEvents();
             return (RecordControl)Ui.Get<TabControl>(form, "tabControlView").SelectedTab.Controls[0];
+        }
+
+        /// <summary>Runs the test on the record tab of the client with that key.</summary>
+        private static void OnRecord(int key, Action<TestServer, FormWSTest, RecordControl> test, bool includeSchema = false)
+        {
+            Ui.Run(() => {
+                using (TestServer server = new TestServer())
+                using (FormWSTest form = Open(server)) {
+                    Ui.Get<CheckBox>(form, "checkBoxIncludeSchema").Checked = includeSchema;
+                    LoadDataServer(form, "CadClienteData");
+                    ReadView(form, "CODCLIENTE", "=", key.ToString());
+                    test(server, form, OpenRecord(form, 0));
+                }
+            });
         }
 
         private static Control Editor(RecordControl record, int row)
@@ -165,145 +179,108 @@ namespace BackEnd.Tests
         [Fact]
         public void RecordTabShowsAnEditorPerColumnAndTheChildren()
         {
-            Ui.Run(() => {
-                using (TestServer server = new TestServer())
-                using (FormWSTest form = Open(server)) {
-                    LoadDataServer(form, "CadClienteData");
-                    ReadView(form, "CODCLIENTE", "=", "2");
-                    RecordControl record = OpenRecord(form, 0);
-                    TabControl tabs = Ui.Get<TabControl>(form, "tabControlView");
-                    Assert.Equal("2", tabs.SelectedTab.Text);
+            OnRecord(2, (server, form, record) => {
+                TabControl tabs = Ui.Get<TabControl>(form, "tabControlView");
+                Assert.Equal("2", tabs.SelectedTab.Text);
 
-                    TableLayoutPanel panel = Ui.Get<TableLayoutPanel>(record, "panelRecord");
-                    Assert.True(panel.GetControlFromPosition(0, 1).Font.Bold);
-                    Assert.False(panel.GetControlFromPosition(0, 2).Font.Bold);
-                    Assert.Equal("Comércio Lima Ltda", Assert.IsType<TextBox>(Editor(record, 1)).Text);
-                    Assert.Equal("01/07/2021 00:00:00", Assert.IsType<MaskedTextBox>(Editor(record, 2)).Text);
-                    Assert.Equal("Jurídica", Assert.IsType<ComboBox>(Editor(record, 3)).Text);
-                    Assert.Equal(1, ((ComboBox)Editor(record, 4)).SelectedValue);
-                    TabPage children = (TabPage)Assert.Single(Ui.Get<TabControl>(record, "tabControlDetail").TabPages.Cast());
-                    Assert.Equal("Contato", children.Text);
-                    Assert.Equal(2, ((BindingSource)((DataGridView)children.Controls[0]).DataSource).Count);
+                TableLayoutPanel panel = Ui.Get<TableLayoutPanel>(record, "panelRecord");
+                Assert.True(panel.GetControlFromPosition(0, 1).Font.Bold);
+                Assert.False(panel.GetControlFromPosition(0, 2).Font.Bold);
+                Assert.Equal("Comércio Lima Ltda", Assert.IsType<TextBox>(Editor(record, 1)).Text);
+                Assert.Equal("01/07/2021 00:00:00", Assert.IsType<MaskedTextBox>(Editor(record, 2)).Text);
+                Assert.Equal("Jurídica", Assert.IsType<ComboBox>(Editor(record, 3)).Text);
+                Assert.Equal(1, ((ComboBox)Editor(record, 4)).SelectedValue);
+                TabPage children = (TabPage)Assert.Single(Ui.Get<TabControl>(record, "tabControlDetail").TabPages.Cast());
+                Assert.Equal("Contato", children.Text);
+                Assert.Equal(2, ((BindingSource)((DataGridView)children.Controls[0]).DataSource).Count);
 
-                    Click(form, "buttonCloseRecord");
-                    Assert.Equal(3, tabs.TabCount);
-                }
+                Click(form, "buttonCloseRecord");
+                Assert.Equal(3, tabs.TabCount);
             });
         }
 
         [Fact]
         public void SaveSendsTheEditsAndRefreshReadsThemBack()
         {
-            Ui.Run(() => {
-                using (TestServer server = new TestServer())
-                using (FormWSTest form = Open(server)) {
-                    LoadDataServer(form, "CadClienteData");
-                    ReadView(form, "CODCLIENTE", "=", "2");
-                    RecordControl record = OpenRecord(form, 0);
-                    Editor(record, 1).Text = "Lima S.A.";
-                    ((ComboBox)Editor(record, 4)).SelectedIndex = 1;
-                    Click(record, "buttonSaveRecord");
-                    Assert.Equal("Lima S.A.", ServerRecord(server, 2)["NOME"]);
-                    Assert.Equal(0, ServerRecord(server, 2)["ATIVO"]);
-                    Assert.Equal("J", ServerRecord(server, 2)["TIPO"]);
+            OnRecord(2, (server, form, record) => {
+                Editor(record, 1).Text = "Lima S.A.";
+                ((ComboBox)Editor(record, 4)).SelectedIndex = 1;
+                Click(record, "buttonSaveRecord");
+                Assert.Equal("Lima S.A.", ServerRecord(server, 2)["NOME"]);
+                Assert.Equal(0, ServerRecord(server, 2)["ATIVO"]);
+                Assert.Equal("J", ServerRecord(server, 2)["TIPO"]);
 
-                    Editor(record, 1).Text = "não salvo";
-                    Click(record, "buttonRefreshRecord");
-                    Assert.Equal("Lima S.A.", Editor(record, 1).Text);
-                    Assert.Equal("Não", Editor(record, 4).Text);
+                Editor(record, 1).Text = "não salvo";
+                Click(record, "buttonRefreshRecord");
+                Assert.Equal("Lima S.A.", Editor(record, 1).Text);
+                Assert.Equal("Não", Editor(record, 4).Text);
 
-                    Editor(record, 1).Text = "";
-                    Assert.Contains("'Nome'", Assert.ThrowsAny<Exception>(() => Click(record, "buttonSaveRecord")).Message);
-                    Assert.Equal("Lima S.A.", ServerRecord(server, 2)["NOME"]);
-                }
+                Editor(record, 1).Text = "";
+                Assert.Contains("'Nome'", Assert.ThrowsAny<Exception>(() => Click(record, "buttonSaveRecord")).Message);
+                Assert.Equal("Lima S.A.", ServerRecord(server, 2)["NOME"]);
             });
         }
 
         [Fact]
         public void NewRecordGetsTheServersKey()
         {
-            Ui.Run(() => {
-                using (TestServer server = new TestServer())
-                using (FormWSTest form = Open(server)) {
-                    LoadDataServer(form, "CadClienteData");
-                    ReadView(form, "CODCLIENTE", "=", "1");
-                    RecordControl record = OpenRecord(form, 0);
-                    Click(record, "buttonNewRecord");
-                    Assert.Equal("", Editor(record, 1).Text);
-                    Editor(record, 1).Text = "Cliente novo";
-                    Editor(record, 2).Text = "05/06/2024 10:11:12";
-                    Click(record, "buttonSaveRecord");
+            OnRecord(1, (server, form, record) => {
+                Click(record, "buttonNewRecord");
+                Assert.Equal("", Editor(record, 1).Text);
+                Editor(record, 1).Text = "Cliente novo";
+                Editor(record, 2).Text = "05/06/2024 10:11:12";
+                Click(record, "buttonSaveRecord");
 
-                    Assert.Equal(new object[] { "4" }, Ui.Get<object[]>(record, "PrimaryKey"));
-                    Assert.Equal(new DateTime(2024, 6, 5, 10, 11, 12), ServerRecord(server, 4)["DATACADASTRO"]);
-                    DataTable view = (DataTable)ReadView(form, "CODCLIENTE", ">", "0").DataSource;
-                    Assert.Equal("Cliente novo", view.Rows.Find(4)["NOME"]);
-                }
+                Assert.Equal(new object[] { "4" }, Ui.Get<object[]>(record, "PrimaryKey"));
+                Assert.Equal(new DateTime(2024, 6, 5, 10, 11, 12), ServerRecord(server, 4)["DATACADASTRO"]);
+                DataTable view = (DataTable)ReadView(form, "CODCLIENTE", ">", "0").DataSource;
+                Assert.Equal("Cliente novo", view.Rows.Find(4)["NOME"]);
             });
         }
 
         [Fact]
         public void DeleteRemovesTheRecordAndStartsANewOne()
         {
-            Ui.Run(() => {
-                using (TestServer server = new TestServer())
-                using (FormWSTest form = Open(server)) {
-                    LoadDataServer(form, "CadClienteData");
-                    ReadView(form, "CODCLIENTE", "=", "3");
-                    RecordControl record = OpenRecord(form, 0);
-                    Click(record, "buttonDeleteRecord");
+            OnRecord(3, (server, form, record) => {
+                Click(record, "buttonDeleteRecord");
 
-                    Assert.Null(ServerRecord(server, 3));
-                    Assert.Equal(2, ((DataTable)ReadView(form, "CODCLIENTE", ">", "0").DataSource).Rows.Count);
-                    Assert.Equal("", Editor(record, 1).Text);
-                    Assert.False(Ui.Get<ToolStripButton>(record, "buttonDeleteRecord").Enabled);
-                }
+                Assert.Null(ServerRecord(server, 3));
+                Assert.Equal(2, ((DataTable)ReadView(form, "CODCLIENTE", ">", "0").DataSource).Rows.Count);
+                Assert.Equal("", Editor(record, 1).Text);
+                Assert.False(Ui.Get<ToolStripButton>(record, "buttonDeleteRecord").Enabled);
             });
         }
 
         [Fact]
         public void XmlTabShowsTheRecordAndLoadsAndSavesItsEdits()
         {
-            Ui.Run(() => {
-                using (TestServer server = new TestServer())
-                using (FormWSTest form = Open(server)) {
-                    Ui.Get<CheckBox>(form, "checkBoxIncludeSchema").Checked = true;
-                    LoadDataServer(form, "CadClienteData");
-                    ReadView(form, "CODCLIENTE", "=", "1");
-                    RecordControl record = OpenRecord(form, 0);
-                    TabControl tabs = Ui.Get<TabControl>(record, "tabControlRecord");
-                    TextBox xml = Ui.Get<TextBox>(record, "textBoxViewXML");
+            OnRecord(1, (server, form, record) => {
+                TabControl tabs = Ui.Get<TabControl>(record, "tabControlRecord");
+                TextBox xml = Ui.Get<TextBox>(record, "textBoxViewXML");
 
-                    tabs.SelectedIndex = 1;
-                    Assert.Contains("xs:schema", xml.Text);
-                    Assert.DoesNotContain("msprop", xml.Text);
-                    xml.Text = xml.Text.Replace("Ana Souza", "Ana XML");
-                    tabs.SelectedIndex = 0;
-                    Assert.Equal("Ana XML", Editor(record, 1).Text);
+                tabs.SelectedIndex = 1;
+                Assert.Contains("xs:schema", xml.Text);
+                Assert.DoesNotContain("msprop", xml.Text);
+                xml.Text = xml.Text.Replace("Ana Souza", "Ana XML");
+                tabs.SelectedIndex = 0;
+                Assert.Equal("Ana XML", Editor(record, 1).Text);
 
-                    tabs.SelectedIndex = 1;
-                    xml.Text = xml.Text.Replace("Ana XML", "Ana Salva");
-                    Click(record, "buttonSaveRecord");
-                    Assert.Equal("Ana Salva", ServerRecord(server, 1)["NOME"]);
-                }
-            });
+                tabs.SelectedIndex = 1;
+                xml.Text = xml.Text.Replace("Ana XML", "Ana Salva");
+                Click(record, "buttonSaveRecord");
+                Assert.Equal("Ana Salva", ServerRecord(server, 1)["NOME"]);
+            }, true);
         }
 
         [Fact]
         public void DataSetRoundTripThroughAdoNetHelperMatches()
         {
-            Ui.Run(() => {
-                using (TestServer server = new TestServer())
-                using (FormWSTest form = Open(server)) {
-                    LoadDataServer(form, "CadClienteData");
-                    ReadView(form, "CODCLIENTE", "=", "2");
-                    RecordControl record = OpenRecord(form, 0);
-                    Ui.Get<DataSet>(record, "DataSet").Tables["Contato"].Rows[0].Delete();
-                    Editor(record, 1).Text = "Pendente";
-                    record.ValidateChildren();
+            OnRecord(2, (server, form, record) => {
+                Ui.Get<DataSet>(record, "DataSet").Tables["Contato"].Rows[0].Delete();
+                Editor(record, 1).Text = "Pendente";
+                record.ValidateChildren();
 
-                    Assert.Empty(Ui.Messages(() => Click(record, "toolStripButton1")));
-                }
+                Assert.Empty(Ui.Messages(() => Click(record, "toolStripButton1")));
             });
         }
     }

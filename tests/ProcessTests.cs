@@ -3,7 +3,6 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using BrasaRex.Client;
-using BrasaRex.IIS;
 using RM.Lib;
 using TalreNo;
 using Xunit;
@@ -15,10 +14,7 @@ namespace BackEnd.Tests
     {
         private static FormWSTest Open(TestServer server)
         {
-            DataClient.BrasaRexClient = new BrasaRexClientIIS();
-            FormWSTest form = new FormWSTest();
-            form.Show();
-            Ui.Get<TextBox>(form, "textBoxServerAddress").Text = server.Address;
+            FormWSTest form = FormTests.Open(server);
             Ui.Get<TabControl>(form, "tabControlMain").SelectedIndex = 1;
             Application.DoEvents();
             return form;
