@@ -151,5 +151,23 @@ namespace BackEnd.Tests
                 Assert.Contains("Ana S.", proxy.ReadRecordAuth("CadClienteData", "1", "", User, Password));
             }
         }
+
+        [Fact]
+        public void GetDataTableFindsTheTableBehindASource()
+        {
+            DataSet dataSet = new DataSet();
+            DataTable master = dataSet.Tables.Add("Cliente");
+            DataTable child = dataSet.Tables.Add("Contato");
+            dataSet.Relations.Add("ClienteContato", master.Columns.Add("ID"), child.Columns.Add("ID"));
+            System.Windows.Forms.BindingSource masterSource = new System.Windows.Forms.BindingSource(dataSet, "Cliente");
+            System.Windows.Forms.BindingSource childSource = new System.Windows.Forms.BindingSource(masterSource, "ClienteContato");
+
+            Assert.Same(master, TalreNo.DataUtils.GetDataTable(masterSource, null));
+            Assert.Same(child, TalreNo.DataUtils.GetDataTable(childSource, null));
+            Assert.Same(child, TalreNo.DataUtils.GetDataTable(dataSet, "Cliente.ClienteContato"));
+            Assert.Same(master, TalreNo.DataUtils.GetDataTable(dataSet, "Cliente"));
+            Assert.Same(child, TalreNo.DataUtils.GetDataTable(child, "Cliente"));
+            Assert.Null(TalreNo.DataUtils.GetDataTable(dataSet, null));
+        }
     }
 }
