@@ -165,6 +165,8 @@ namespace BackEnd.Tests
             Assert.Same(master, TalreNo.DataUtils.GetDataTable(masterSource, null));
             Assert.Same(child, TalreNo.DataUtils.GetDataTable(childSource, null));
             Assert.Same(child, TalreNo.DataUtils.GetDataTable(dataSet, "Cliente.ClienteContato"));
+            Assert.Same(child, TalreNo.DataUtils.GetDataTable(dataSet, "Cliente.Contato"));
+            Assert.Null(TalreNo.DataUtils.GetDataTable(dataSet, "Cliente.Endereco"));
             Assert.Same(master, TalreNo.DataUtils.GetDataTable(dataSet, "Cliente"));
             Assert.Same(child, TalreNo.DataUtils.GetDataTable(child, "Cliente"));
             Assert.Null(TalreNo.DataUtils.GetDataTable(dataSet, null));

@@ -126,21 +126,21 @@ namespace BrasaRex.Client
 
                 // Markers are restored only after the split, so an escaped comma stays inside its
                 // field.
-                if (line.IndexOf(LineBreakSymbol) > 0)
+                if (line.IndexOf(LineBreakSymbol) >= 0)
                 {
                     for (int i_l = 0, Ctlength = fields.Length; i_l < Ctlength; i_l++)
                     {
                         fields[i_l] = fields[i_l].Replace(LineBreakSymbol, "\n"); //Substitui pelo line break
                     }
                 }
-                if (line.IndexOf(LineReturnSymbol) > 0)
+                if (line.IndexOf(LineReturnSymbol) >= 0)
                 {
                     for (int i_l = 0, Ctlength = fields.Length; i_l < Ctlength; i_l++)
                     {
                         fields[i_l] = fields[i_l].Replace(LineReturnSymbol, "\r"); //Substitui pelo line return
                     }
                 }
-                if (line.IndexOf(CommaSymbol) > 0)
+                if (line.IndexOf(CommaSymbol) >= 0)
                 {
                     for (int i_l = 0, Ctlength = fields.Length; i_l < Ctlength; i_l++)
                     {

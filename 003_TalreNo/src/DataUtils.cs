@@ -40,10 +40,11 @@ namespace TalreNo
                 // see if a relation has been passed
                 if (dataMember.Contains("."))
                 {
-                    // if a temp table then I pass the Datatable name plus the Relationship I need
+                    // if a temp table then I pass the Datatable name plus the Relationship or Table I need
                     dataMember = dataMember.Substring(dataMember.IndexOf(".") + 1);
 
-                    dt = ds.Relations[dataMember].ChildTable;
+                    if (ds.Tables.Contains(dataMember)) dt = ds.Tables[dataMember];
+                    else if (ds.Relations.Contains(dataMember)) dt = ds.Relations[dataMember].ChildTable;
                 }
                 // if table
                 else if (ds.Tables.Contains(dataMember)) dt = ds.Tables[dataMember];

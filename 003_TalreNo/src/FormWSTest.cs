@@ -586,7 +586,7 @@ namespace TalreNo {
 				Assembly assemb = Utils.LoadAssembly(libName);
 				Type procParamsType = assemb.GetType(typeName);
 
-				if (paramBytes == null) {
+				if (paramBytes == null && procParamsType != null) {
 					return Activator.CreateInstance(procParamsType);
 				} else {
 					if (procParamsType != null) {

@@ -54,8 +54,9 @@ namespace TalreNo
 
 
         /// <summary>
-        /// Returns true whenever the service call does not throw. Binding is suspended while the
-        /// source is swapped, and the finally block resumes it even when the read fails.
+        /// Returns false, after showing the service's message, when the record cannot be read; the
+        /// record shown stays. Binding is suspended while the source is swapped, and the finally
+        /// block resumes it even when the read fails.
         /// </summary>
         private bool ReadRecord(params object[] pk)
         {
@@ -66,8 +67,14 @@ namespace TalreNo
 
                 string messageError;
 
-                DataSet = DataClient.ReadRecord(pk, out messageError);
+                DataSet dataSet = DataClient.ReadRecord(pk, out messageError);
 
+                if (!string.IsNullOrEmpty(messageError)) {
+                    MessageBox.Show(messageError, "Erro");
+                    return false;
+                }
+
+                DataSet = dataSet;
                 PrimaryKey = pk;
 
                 bindingSourceMaster.DataSource = DataSet;
@@ -120,8 +127,8 @@ namespace TalreNo
 
         /// <summary>
         /// Builds one null per primary key column of the current master table, e.g. a two-column
-        /// key gives {null, null}. It re-reads with that key, then AddNew appends a blank row for
-        /// editing. It needs a DataSet from an earlier read.
+        /// key gives {null, null}. It re-reads with that key and, when that read succeeds, AddNew
+        /// appends a blank row for editing. It needs a DataSet from an earlier read.
         /// </summary>
         private void NewRecord()
         {
@@ -132,7 +139,8 @@ namespace TalreNo
                 pk.Add(null);
 
 
-            this.ReadRecord(pk.ToArray());
+            if (!this.ReadRecord(pk.ToArray()))
+                return;
 
 
             bindingSourceMaster.AddNew();
