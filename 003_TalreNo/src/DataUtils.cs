@@ -42,12 +42,9 @@ namespace TalreNo
                 {
                     // if a temp table then I pass the Datatable name plus the Relationship or Table I need
                     dataMember = dataMember.Substring(dataMember.IndexOf(".") + 1);
-
-                    if (ds.Tables.Contains(dataMember)) dt = ds.Tables[dataMember];
-                    else if (ds.Relations.Contains(dataMember)) dt = ds.Relations[dataMember].ChildTable;
                 }
                 // if table
-                else if (ds.Tables.Contains(dataMember)) dt = ds.Tables[dataMember];
+                if (ds.Tables.Contains(dataMember)) dt = ds.Tables[dataMember];
                 // if relationship
                 else if (ds.Relations.Contains(dataMember)) dt = ds.Relations[dataMember].ChildTable;
             }
