@@ -39,9 +39,9 @@ namespace BrasaRex.Client
             }
         }
 
-        private global::BrasaRex.Client.Process.RM_IwsProcess CreateClient(string serverAddress, string userName, string password)
+        private RM_IwsProcess CreateClient(string serverAddress, string userName, string password)
         {
-            global::BrasaRex.Client.Process.RM_IwsProcess rmsProcessClient = new global::BrasaRex.Client.Process.RM_IwsProcess();
+            RM_IwsProcess rmsProcessClient = new RM_IwsProcess();
             // The system proxy authenticates with the current security context, while the service
             // itself receives the stored user name and password.
             rmsProcessClient.Proxy = System.Net.WebRequest.GetSystemWebProxy();

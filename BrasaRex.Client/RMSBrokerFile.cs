@@ -35,7 +35,7 @@ namespace BrasaRex.Client
         {
             var sBaseDirectory = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
             var sBrokerFile = sBaseDirectory + "_Broker.dat";
-            DataSet objBrokerDS = new DataSet("BROKER"); ;
+            DataSet objBrokerDS = new DataSet("BROKER");
 
             if (File.Exists(sBrokerFile))
             {
@@ -128,23 +128,23 @@ namespace BrasaRex.Client
                 // field.
                 if (line.IndexOf(LineBreakSymbol) >= 0)
                 {
-                    for (int i_l = 0, Ctlength = fields.Length; i_l < Ctlength; i_l++)
+                    for (int i = 0; i < fields.Length; i++)
                     {
-                        fields[i_l] = fields[i_l].Replace(LineBreakSymbol, "\n"); //Substitui pelo line break
+                        fields[i] = fields[i].Replace(LineBreakSymbol, "\n"); //Substitui pelo line break
                     }
                 }
                 if (line.IndexOf(LineReturnSymbol) >= 0)
                 {
-                    for (int i_l = 0, Ctlength = fields.Length; i_l < Ctlength; i_l++)
+                    for (int i = 0; i < fields.Length; i++)
                     {
-                        fields[i_l] = fields[i_l].Replace(LineReturnSymbol, "\r"); //Substitui pelo line return
+                        fields[i] = fields[i].Replace(LineReturnSymbol, "\r"); //Substitui pelo line return
                     }
                 }
                 if (line.IndexOf(CommaSymbol) >= 0)
                 {
-                    for (int i_l = 0, Ctlength = fields.Length; i_l < Ctlength; i_l++)
+                    for (int i = 0; i < fields.Length; i++)
                     {
-                        fields[i_l] = fields[i_l].Replace(CommaSymbol, ","); //Substitui pela vírgula
+                        fields[i] = fields[i].Replace(CommaSymbol, ","); //Substitui pela vírgula
                     }
                 }
 

@@ -370,7 +370,7 @@ namespace TalreNo {
 			}
 		}
 
-		private string FindServer(string actionFilter, string properyName) {
+		private string FindServer(string actionFilter, string propertyName) {
 			try {
 				#region Load Assembly
 
@@ -417,9 +417,9 @@ namespace TalreNo {
 									if (!string.IsNullOrEmpty(id)) {
 										object actionInfo = createAction.Invoke(null, new object[] { id });
 										if (actionInfo != null) {
-											PropertyInfo serverName = actionInfo.GetType().GetProperty(properyName);
-											if (serverName != null) {
-												return Convert.ToString(serverName.GetValue(actionInfo, null));
+											PropertyInfo property = actionInfo.GetType().GetProperty(propertyName);
+											if (property != null) {
+												return Convert.ToString(property.GetValue(actionInfo, null));
 											}
 										}
 									}

@@ -29,7 +29,7 @@ namespace TalreNo
             this.tabPageRecordData = new System.Windows.Forms.TabPage();
             this.tabPageRecordXML = new System.Windows.Forms.TabPage();
             this.textBoxViewXML = new System.Windows.Forms.TextBox();
-            this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
+            this.buttonTestSerialization = new System.Windows.Forms.ToolStripButton();
             this.toolStrip.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer)).BeginInit();
             this.splitContainer.Panel1.SuspendLayout();
@@ -48,7 +48,7 @@ namespace TalreNo
             this.buttonDeleteRecord,
             this.buttonSaveRecord,
             this.buttonRefreshRecord,
-            this.toolStripButton1});
+            this.buttonTestSerialization});
             this.toolStrip.Location = new System.Drawing.Point(0, 0);
             this.toolStrip.Name = "toolStrip";
             this.toolStrip.Size = new System.Drawing.Size(600, 25);
@@ -179,15 +179,15 @@ namespace TalreNo
             this.textBoxViewXML.Size = new System.Drawing.Size(586, 393);
             this.textBoxViewXML.TabIndex = 1;
             // 
-            // toolStripButton1
+            // buttonTestSerialization
             // 
-            this.toolStripButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton1.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton1.Image")));
-            this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton1.Name = "toolStripButton1";
-            this.toolStripButton1.Size = new System.Drawing.Size(23, 22);
-            this.toolStripButton1.Text = "toolStripButton1";
-            this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.buttonTestSerialization.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.buttonTestSerialization.Image = ((System.Drawing.Image)(resources.GetObject("buttonTestSerialization.Image")));
+            this.buttonTestSerialization.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.buttonTestSerialization.Name = "buttonTestSerialization";
+            this.buttonTestSerialization.Size = new System.Drawing.Size(23, 22);
+            this.buttonTestSerialization.Text = "toolStripButton1";
+            this.buttonTestSerialization.Click += new System.EventHandler(this.buttonTestSerialization_Click);
             // 
             // RecordControl
             // 
@@ -227,6 +227,6 @@ namespace TalreNo
         private System.Windows.Forms.TabPage tabPageRecordData;
         private System.Windows.Forms.TabPage tabPageRecordXML;
         private System.Windows.Forms.TextBox textBoxViewXML;
-        private System.Windows.Forms.ToolStripButton toolStripButton1;
+        private System.Windows.Forms.ToolStripButton buttonTestSerialization;
     }
 }

@@ -389,7 +389,7 @@ namespace TalreNo
         /// Serializes and deserializes the DataSet, then compares the DiffGram XML of the original
         /// and the copy; any difference shows a message.
         /// </summary>
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void buttonTestSerialization_Click(object sender, EventArgs e)
         {
 
             byte[] dataset = AdoNetHelper.SerializeDataSet(DataSet);

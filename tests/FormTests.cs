@@ -280,7 +280,7 @@ namespace BackEnd.Tests
                 Editor(record, 1).Text = "Pendente";
                 record.ValidateChildren();
 
-                Assert.Empty(Ui.Messages(() => Click(record, "toolStripButton1")));
+                Assert.Empty(Ui.Messages(() => Click(record, "buttonTestSerialization")));
             });
         }
     }
